@@ -1,6 +1,6 @@
 namespace Updater_Daltaza
 {
-    class HidProtocol
+    public class HidProtocol
     {
         public enum HidPacketRead : int
         {
