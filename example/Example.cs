@@ -6,8 +6,7 @@ readVersion[(int)HidKbReadConfigIndex.TYPE] = (byte)HidPacketType.READ;
 readVersion[(int)HidKbReadConfigIndex.CMD] = (byte)HidKeyboardCmd.READ_CONFIG;
 readVersion[(int)HidKbReadConfigIndex.MODE] = (byte)HidKeyboardReadConfig.VERSION;
 Console.WriteLine(Convert.ToHexString(readVersion));
-var reply = readVersion; // the keyboard answers with the request's header, typed REPLY
-reply[(int)HidPacketRead.TYPE] = (byte)HidPacketType.REPLY;
+var reply = Convert.FromHexString("0000000002010001");
 Console.WriteLine($"{(HidPacketType)reply[(int)HidPacketRead.TYPE]} {(HidKeyboardCmd)reply[(int)HidPacketRead.CMD]}");
 
 var reboot = new byte[64];
