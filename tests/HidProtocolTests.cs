@@ -34,7 +34,7 @@ public class HidProtocolTests
         Array.Fill(packet, (byte)0xAA, (int)LDModeSendIndex.UPDATA_DATA, 48);
         Assert.Equal("00100000" + "30000000" + "AAAA", Convert.ToHexString(packet, 8, 10));
 
-        var response = Convert.FromHexString("00000000" + "07000000" + "00510000" + "01000000");
+        var response = Convert.FromHexString("00000000070000000051000001000000");
         Assert.Equal(7, BitConverter.ToInt32(response, (int)LdModeRspIndex.PACK_NO));
         Assert.Equal(0x5100, BitConverter.ToInt32(response, (int)LdModeRspIndex.PID_NO));
         Assert.Equal(1, BitConverter.ToInt32(response, (int)LdModeRspIndex.CONFIG_1));
